@@ -119,6 +119,15 @@ namespace GarsaNex.TortaLix
         {
             CLEAR = 0,
             SAVE,
+            FLUSH = SAVE,
+        }
+        public enum ITEM_LOG_CONTROL
+        {
+            RESTART = 0,
+        }
+        public enum ITEM_PARAMETER_CONTROL
+        {
+            FLUSH = 0,
         }
 
         //FILE
@@ -893,11 +902,11 @@ namespace GarsaNex.TortaLix
             msg.length = (byte)Marshal.SizeOf(item);
             tortalix_encode(ref msg, true);
         }
-        public void tortalix_encode_log_control(byte control)
+        public void tortalix_encode_log_control(ITEM_LOG_CONTROL control)
         {
             tortalix_s msg = new tortalix_s { };
             tortalix_log_control_s item = new tortalix_log_control_s { };
-            item.control = control;
+            item.control = (byte)control;
             msg.item_id = (byte)ITEM.LOG;
             msg.subitem_id = (byte)ITEM_LOG.CONTROL;
             msg.data = StructToBytes(item);
@@ -968,7 +977,7 @@ namespace GarsaNex.TortaLix
             missionItem.type = (byte)item.getType();
             switch (missionItem.type)
             {
-                case (byte)MissionType.CONTROL:
+                case (byte)MISSIONTYPE.CONTROL:
                     {
                         mission_control_s control = new mission_control_s { };
                         missionControl tempItem = (missionControl)item;
@@ -1000,11 +1009,11 @@ namespace GarsaNex.TortaLix
                 tortalix_encode(ref msg, true);
             }
         }
-        public void tortalix_encode_mission_control(byte control)
+        public void tortalix_encode_mission_control(MISSION_CONTROL control)
         {
             tortalix_s msg = new tortalix_s { };
             tortalix_mission_control_s item = new tortalix_mission_control_s { };
-            item.control = control;
+            item.control = (byte)control;
             msg.item_id = (byte)ITEM.MISSION;
             msg.subitem_id = (byte)ITEM_MISSION.CONTROL;
             msg.data = StructToBytes(item);
@@ -1048,7 +1057,7 @@ namespace GarsaNex.TortaLix
             {
                 switch (item.type)
                 {
-                    case (byte)MissionType.CONTROL:
+                    case (byte)MISSIONTYPE.CONTROL:
                         {
                             mission_control_s control = new mission_control_s { };
                             missionControl temp = new missionControl();
@@ -1122,11 +1131,11 @@ namespace GarsaNex.TortaLix
             msg.length = (byte)Marshal.SizeOf(item);
             tortalix_encode(ref msg, true);
         }
-        public void tortalix_encode_parameter_control(byte control)
+        public void tortalix_encode_parameter_control(ITEM_PARAMETER_CONTROL control)
         {
             tortalix_s msg = new tortalix_s { };
             tortalix_param_control_s item = new tortalix_param_control_s { };
-            item.control = control;
+            item.control = (byte)control;
             msg.item_id = (byte)ITEM.PARAM;
             msg.subitem_id = (byte)ITEM_PARAM.CONTROL;
             msg.data = StructToBytes(item);
