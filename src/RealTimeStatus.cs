@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Threading;
 using ZedGraph;
 using GarsaNex.Robot;
+using Label = System.Windows.Forms.Label;
 
 namespace GarsaNex
 {
@@ -256,8 +257,8 @@ namespace GarsaNex
             zgc.GraphPane.XAxis.Scale.MinGrace = 0.01;
             // Auto-scaling of X is off so that only the tracking code or user zooms move the
             // window.
-            zgc.GraphPane.XAxis.Scale.MinAutoMod = false;
-            zgc.GraphPane.XAxis.Scale.MaxAutoMod = false;
+            zgc.GraphPane.XAxis.Scale.MinAuto = false;
+            zgc.GraphPane.XAxis.Scale.MaxAuto = false;
 
             zgc.IsEnableWheelZoom = true;
             zgc.IsEnableZoom = true;
