@@ -589,6 +589,8 @@ namespace GarsaNex.TortaLix
             IntPtr buffer = Marshal.AllocHGlobal(size);
             try
             {
+                // Mono copies a char array only up to its first NUL, so the rest must be zero.
+                Marshal.Copy(new byte[size], 0, buffer, size);
                 Marshal.StructureToPtr(structure, buffer, false);
                 byte[] bytes = new byte[size];
                 Marshal.Copy(buffer, bytes, 0, size);
