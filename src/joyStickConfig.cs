@@ -367,9 +367,10 @@ namespace GarsaNex
                     // check boxes. It is queued before UIUpdate, so each cycle sends first and
                     // refreshes the display after.
                     base.BeginInvoke(joyStickSenderDelegate);
-                    joyStickConfig.UIFlusher uiUpdateDelegate = new joyStickConfig.UIFlusher(this.UIUpdate);
-                    base.BeginInvoke(uiUpdateDelegate);
                 }
+                // Refreshed offline too, so the device labels are cleared when it is lost.
+                joyStickConfig.UIFlusher uiUpdateDelegate = new joyStickConfig.UIFlusher(this.UIUpdate);
+                base.BeginInvoke(uiUpdateDelegate);
                 // A 20 ms pause gives at most about 50 polls per second, fewer once daemon update
                 // time is added. Each poll queues two UI calls.
                 Thread.Sleep(20);
