@@ -69,7 +69,6 @@ namespace GarsaNex.widget
         private void buttonAccStop_Click(object sender, EventArgs e)
         {
             copter.setAccCalibStop();
-            copter.setSensorCalibFreq(0);
         }
     }
 }
