@@ -28,7 +28,7 @@ namespace SharpDX.DirectInput
         {
             Type = DeviceType.Gamepad,
             InstanceGuid = new Guid("6a6f7973-7469-636b-2d73-74616e64696e"),
-            ProductName = "Gamepad stand-in (gamepad.txt)",
+            ProductName = "Gamepad stand-in",
         };
 
         public IList<DeviceInstance> GetDevices()
