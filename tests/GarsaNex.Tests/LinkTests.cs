@@ -102,6 +102,8 @@ namespace GarsaNex.Tests
             Assert.True(Wait.For(() => copter.getAccCalibProgress() > 10 && copter.getAccCalibProgress() < 100));
             copter.setAccCalibStop();
             Assert.True(Wait.For(() => HasMsg("acc calibration stop")));
+            // Two stream periods for the value at the stop to arrive.
+            System.Threading.Thread.Sleep(300);
             byte halted = copter.getAccCalibProgress();
             System.Threading.Thread.Sleep(500);
             Assert.Equal(halted, copter.getAccCalibProgress());
