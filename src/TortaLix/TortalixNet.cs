@@ -168,6 +168,8 @@ namespace GarsaNex.TortaLix
                         // A receive may return part of a frame or several frames, so the decoder
                         // must keep state across calls.
                         int recvLen = tcpClient.Receive(tcpBuffer, tcpBuffer.Length, SocketFlags.None);
+                        // Zero bytes means the aircraft closed the connection.
+                        if (recvLen == 0) throw new SocketException();
                         decode(ref decodeTcp, tcpBuffer, recvLen);
                     }
                     catch
