@@ -16,7 +16,7 @@ namespace GarsaNex.widget
         private Copter copter;
         private Thread updater;
         /// <summary>
-        /// Rate in Hz of the calibration progress stream while a calibration runs.
+        /// Rate in Hz of the calibration progress stream, turned on by Start.
         /// </summary>
         private const byte calibFreq = 10;
 
@@ -38,8 +38,8 @@ namespace GarsaNex.widget
 
         private void UIUpdate()
         {
-            // The aircraft reports 0..100; anything above is shown as full.
-            int progress = Math.Min((int)copter.getAccCalibProgress(), 100);
+            // The aircraft reports 0..100.
+            byte progress = copter.getAccCalibProgress();
             progressBarAcc.Value = progress;
             labelAccProgress.Text = progress + "%";
         }
