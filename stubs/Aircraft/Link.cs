@@ -48,11 +48,6 @@ namespace Aircraft
             thread.Start();
         }
 
-        public bool TcpConnected
-        {
-            get { return tcp != null; }
-        }
-
         void UdpWorker()
         {
             List<byte> pending = new List<byte>();
