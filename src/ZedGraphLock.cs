@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using ZedGraph;
 
 namespace GarsaNex
@@ -24,10 +25,11 @@ namespace GarsaNex
 
         public static void RemoveCurveLock(this ZedGraphControl zgc, string label)
         {
-            CurveList curves = new CurveList();
-            curves.AddRange(zgc.GraphPane.CurveList);
-            if (curves.RemoveAll(curve => curve.Label.Text == label) > 0)
+            // Runs for every label each tick, so the list is copied only when the curve is there.
+            if (zgc.GraphPane.CurveList.Exists(curve => curve.Label.Text == label))
             {
+                CurveList curves = new CurveList();
+                curves.AddRange(zgc.GraphPane.CurveList.Where(curve => curve.Label.Text != label));
                 zgc.GraphPane.CurveList = curves;
             }
         }
