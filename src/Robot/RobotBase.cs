@@ -14,13 +14,15 @@ namespace GarsaNex.Robot
     {
         protected TortalixNet link = null;
         /// <summary>
-        /// Guards the telemetry dictionary; clearData, getDataValue and getDataList all take it so
-        /// a reset never interleaves with a read.
+        /// Guards the telemetry dictionary and is that dictionary itself; clearData, getDataValue and
+        /// getDataList take it, and so does the link's writer infoListAdd, so a reset or an add never
+        /// interleaves with a read.
         /// </summary>
-        protected object dataLock = new object();
+        protected object dataLock;
         public RobotBase()
         {
             link = new TortalixNet();
+            dataLock = link.infoDictionary;
         }
         public DateTime getTime()
         {

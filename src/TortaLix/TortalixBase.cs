@@ -576,11 +576,14 @@ namespace GarsaNex.TortaLix
 
         public void infoListAdd(string name, Double time, Double value)
         {
-            if (!infoDictionary.ContainsKey(name))
+            lock (infoDictionary)
             {
-                infoDictionaryInit(name);
+                if (!infoDictionary.ContainsKey(name))
+                {
+                    infoDictionaryInit(name);
+                }
+                infoDictionary[name].Add(new object_s { time = time, value = value });
             }
-            infoDictionary[name].Add(new object_s { time = time, value = value });
         }
 
         public static byte[] StructToBytes(object structure)
