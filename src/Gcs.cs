@@ -245,8 +245,6 @@ namespace GarsaNex
                 copter.setLogUpdateStop();
                 copter.getLogStart();
                 getLogThread = new Thread(getLogWorker);
-                // STA is required because this thread later shows a SaveFileDialog.
-                getLogThread.SetApartmentState(ApartmentState.STA);
                 getLogThread.IsBackground = true;
                 getLogThread.Start();
             }
@@ -335,33 +333,37 @@ namespace GarsaNex
             // Only a completed download offers to save. After a timeout nothing is written.
             if (logFlag)
             {
-                uint lc = 0;
-                SaveFileDialog saveFile = new SaveFileDialog();
-                saveFile.FileName = "log.bin";
-                saveFile.Filter = "(log file)|*.bin";
-                if (saveFile.ShowDialog() == DialogResult.OK)
+                // The dialog and the writing of the file run on the UI thread; Invoke waits for them.
+                this.Invoke((MethodInvoker)delegate
                 {
-                    FileStream fileStream = new FileStream(saveFile.FileName, FileMode.Create);
-                    BinaryWriter bw = new BinaryWriter(fileStream);
-                    Trace.TraceInformation("Gcs log save file");
-                    logList = copter.getLogList();
-                    // Entries are written in list order with no separators. Entries still marked
-                    // init == false are written too and reported on the console. lc totals the
-                    // bytes written.
-                    for (int i = 0; i < logList.Count; i++)
+                    uint lc = 0;
+                    SaveFileDialog saveFile = new SaveFileDialog();
+                    saveFile.FileName = "log.bin";
+                    saveFile.Filter = "(log file)|*.bin";
+                    if (saveFile.ShowDialog() == DialogResult.OK)
                     {
-                        TortalixBase.log_s l = logList[i];
-                        if (l.init == false)
+                        FileStream fileStream = new FileStream(saveFile.FileName, FileMode.Create);
+                        BinaryWriter bw = new BinaryWriter(fileStream);
+                        Trace.TraceInformation("Gcs log save file");
+                        logList = copter.getLogList();
+                        // Entries are written in list order with no separators. Entries still marked
+                        // init == false are written too and reported on the console. lc totals the
+                        // bytes written.
+                        for (int i = 0; i < logList.Count; i++)
                         {
-                            Console.WriteLine("Log ID:"+l.id+":" + logNum + " init:" + l.init);
+                            TortalixBase.log_s l = logList[i];
+                            if (l.init == false)
+                            {
+                                Console.WriteLine("Log ID:"+l.id+":" + logNum + " init:" + l.init);
+                            }
+                            lc += (uint)(l.data.Count());
+                            bw.Write(l.data);
                         }
-                        lc += (uint)(l.data.Count());
-                        bw.Write(l.data);
+                        bw.Close();
+                        fileStream.Close();
                     }
-                    bw.Close();
-                    fileStream.Close();
-                }
-                Trace.TraceInformation("Done:" + logList.Count + "," + lc);
+                    Trace.TraceInformation("Done:" + logList.Count + "," + lc);
+                });
             }
         }
 
