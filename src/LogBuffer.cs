@@ -86,8 +86,7 @@ namespace GarsaNex
 
         /// <summary>
         /// Throws if the name has no layout. Returns null if no label matches. If a label appears
-        /// more than once, index is not reset, so a second match writes past the first array's
-        /// length.
+        /// more than once, the last match gives the result.
         /// </summary>
         public LogItem[] GetLogItems(string name, string item_name)
         {
@@ -105,6 +104,7 @@ namespace GarsaNex
                         if (item.labels[i].Equals(item_name))
                         {
                             logItems = new LogItem[logData.Count];
+                            index = 0;
                             foreach (var logDataTmp in logData)
                             {
                                 logItems[index] = new LogItem();
@@ -123,8 +123,8 @@ namespace GarsaNex
         }
 
         /// <summary>
-        /// Needs a layout named "MSG"; it throws otherwise. The level column is the position of a
-        /// "level" label, searched across all record types that occur.
+        /// Needs a layout named "MSG"; it throws otherwise. The level column is the position of the
+        /// "level" label in the MSG layout.
         /// </summary>
         public MsgItem[] GetMsgItems()
         {
@@ -135,11 +135,13 @@ namespace GarsaNex
 
             foreach (var item in DescriberReal.Values)
             {
+                if (!item.name.Equals("MSG")) continue;
                 for (i = 0; i < item.labels.Length; i++)
                 {
                     if (item.labels[i].Equals("level"))
                     {
                         msgItems = new MsgItem[logData.Count];
+                        index = 0;
                         foreach (var logDataTmp in logData)
                         {
                             msgItems[index] = new MsgItem();
@@ -356,8 +358,9 @@ namespace GarsaNex
                         byte[] tmp = new byte[logDescriber.length];
                         tmp.Initialize();
                         // The read continues from just after the type byte, so after a decoded
-                        // record the scan resumes at the next header.
-                        stream.Read(tmp, 0, logDescriber.length-3);
+                        // record the scan resumes at the next header. A record cut short by the end
+                        // of the file is not decoded.
+                        if (stream.Read(tmp, 0, logDescriber.length-3) < logDescriber.length-3) break;
                         int dataLength = logDescriber.fomat.Length;
                         logData.number = new bool[dataLength];
                         logData.data = new double[dataLength];

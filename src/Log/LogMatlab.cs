@@ -17,11 +17,12 @@ namespace GarsaNex.Log
         public logMatlab(string fileName)
         {
             Trace.TraceInformation("logMatlab load:" + fileName);
-            // The stream is not disposed here, so the file stays open with read sharing.
+            // LogBuffer reads the whole stream in its constructor, so the file is closed right after.
             Stream stream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             stream.Seek(0, SeekOrigin.Begin);
 
             logbuf = new LogBuffer(stream);
+            stream.Close();
 
             // Replaces only the last extension, keeping earlier dots, e.g. a.b.log becomes
             // a.b.mat; a name with no dot becomes name.mat.

@@ -32,6 +32,14 @@ namespace GarsaNex.Tests
         }
 
         [Fact]
+        public void MessageLevelComesFromTheMsgLayoutWhenAnotherTypeHasALevel()
+        {
+            LogFile file = LogFile.Sample().Layout(3, 11, "BAT", "Tf", "level,val").Record(3, 1, 12);
+            LogBuffer log = new LogBuffer(new MemoryStream(file.ToArray()));
+            Assert.Equal(new[] { 1, 0 }, log.GetMsgItems().Select(m => m.level));
+        }
+
+        [Fact]
         public void LayoutTooShortForItsFormatIsDropped()
         {
             LogFile file = LogFile.Sample().Layout(3, 8, "SHORT", "Tf", "time,val").Record(3, 0, 1);
