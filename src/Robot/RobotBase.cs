@@ -205,11 +205,11 @@ namespace GarsaNex.Robot
             link.logUpdate = TortalixBase.LOG_UPDATE.STOP;
         }
         /// <summary>
-        /// Despite the name, this is true only in the ERROR state, not after a successful finish.
+        /// True once every log item has arrived, the OK state.
         /// </summary>
         public bool checkLogHasDone()
         {
-            if (link.logUpdate == TortalixBase.LOG_UPDATE.ERROR) return true;
+            if (link.logUpdate == TortalixBase.LOG_UPDATE.OK) return true;
             return false;
         }
         public bool checkLogUpdating()
@@ -337,11 +337,11 @@ namespace GarsaNex.Robot
             link.tortalix_encode_mission_get(true, 0);
         }
         /// <summary>
-        /// True only when the mission transfer state is ERROR.
+        /// True only when the mission transfer state is OK.
         /// </summary>
         public bool checkAllMissionHasDone()
         {
-            if (link.missionUpdate == TortalixBase.MISSION_UPDATE.ERROR) return true;
+            if (link.missionUpdate == TortalixBase.MISSION_UPDATE.OK) return true;
             return false;
         }
         public bool checkAllMissionUpdating()
@@ -465,11 +465,11 @@ namespace GarsaNex.Robot
             link.paramUpdate = TortalixBase.PARAM_UPDATE.STOP;
         }
         /// <summary>
-        /// True only when the parameter transfer state is ERROR.
+        /// True only when the parameter transfer state is OK.
         /// </summary>
         public bool checkAllParamHasDone()
         {
-            if (link.paramUpdate == TortalixBase.PARAM_UPDATE.ERROR) return true;
+            if (link.paramUpdate == TortalixBase.PARAM_UPDATE.OK) return true;
             return false;
         }
         public bool checkAllParamUpdating()

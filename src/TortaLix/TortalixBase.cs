@@ -149,21 +149,21 @@ namespace GarsaNex.TortaLix
             STOP = 0,
             UPDATING,
             ERROR,
-            OK = ERROR,
+            OK,
         }
         public enum MISSION_UPDATE
         {
             STOP = 0,
             UPDATING,
             ERROR,
-            OK = ERROR,
+            OK,
         }
         public enum PARAM_UPDATE
         {
             STOP = 0,
             UPDATING,
             ERROR,
-            OK = ERROR,
+            OK,
         }
 
 

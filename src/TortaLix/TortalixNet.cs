@@ -163,19 +163,22 @@ namespace GarsaNex.TortaLix
             {
                 if (tcpConnected && connectStart)
                 {
+                    // The socket this receive uses; the main loop may have opened a new one by the
+                    // time it fails, and that one is left alone.
+                    Socket client = tcpClient;
                     try
                     {
                         // A receive may return part of a frame or several frames, so the decoder
                         // must keep state across calls.
-                        int recvLen = tcpClient.Receive(tcpBuffer, tcpBuffer.Length, SocketFlags.None);
+                        int recvLen = client.Receive(tcpBuffer, tcpBuffer.Length, SocketFlags.None);
                         // Zero bytes means the aircraft closed the connection.
                         if (recvLen == 0) throw new SocketException();
                         decode(ref decodeTcp, tcpBuffer, recvLen);
                     }
                     catch
                     {
-                        tcpClient.Close();
-                        tcpConnected = false;
+                        client.Close();
+                        if (client == tcpClient) tcpConnected = false;
                     }
                 }
                 else
@@ -189,13 +192,22 @@ namespace GarsaNex.TortaLix
         {
             while (true)
             {
-                // Available is checked first so Receive does not block while no data is waiting.
-                if (connectStart && updClient.Available > 0)
+                // A receive that fails, e.g. on the client connect() has just closed, is dropped;
+                // the next pass uses the current client.
+                try
                 {
-                    udpBuffer = updClient.Receive(ref udpReceivePoint);
-                    decode(ref decodeUdp, udpBuffer, udpBuffer.Count());
+                    // Available is checked first so Receive does not block while no data is waiting.
+                    if (connectStart && updClient.Available > 0)
+                    {
+                        udpBuffer = updClient.Receive(ref udpReceivePoint);
+                        decode(ref decodeUdp, udpBuffer, udpBuffer.Count());
+                    }
+                    else
+                    {
+                        Thread.Sleep(2);
+                    }
                 }
-                else
+                catch
                 {
                     Thread.Sleep(2);
                 }
@@ -327,6 +339,7 @@ namespace GarsaNex.TortaLix
                     catch
                     {
                         System.Diagnostics.Trace.TraceInformation("Tortalix Tcp Connect failed");
+                        tcpClient.Close();
                     }
                 }
 

@@ -15,11 +15,12 @@ namespace GarsaNex.Tests
     public class AircraftFixture
     {
         public readonly Copter Copter;
+        public readonly Aircraft.Aircraft AircraftStandIn;
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "garsanex-aircraft-" + Guid.NewGuid().ToString("N"));
 
         public AircraftFixture()
         {
-            new Aircraft.Aircraft(IPAddress.Parse("127.0.0.2"), 19696, 19697, IPAddress.Loopback, Folder);
+            AircraftStandIn = new Aircraft.Aircraft(IPAddress.Parse("127.0.0.2"), 19696, 19697, IPAddress.Loopback, Folder);
             Copter = new Copter();
             Copter.setIP("127.0.0.2");
             Copter.setPort(19696, 19697);

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
 using GarsaNex.GaltaDor;
 using GarsaNex.Robot;
 using GarsaNex.TortaLix;
@@ -16,21 +18,29 @@ namespace GarsaNex.Tests
     {
         readonly Copter copter;
         readonly string folder;
+        readonly Aircraft.Aircraft aircraft;
 
         public LinkTests(AircraftFixture fixture)
         {
             copter = fixture.Copter;
             folder = fixture.Folder;
+            aircraft = fixture.AircraftStandIn;
+        }
+
+        int CountMsg(string text)
+        {
+            var list = copter.getMsgList();
+            int count = 0;
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (list[i].msg.StartsWith(text)) count++;
+            }
+            return count;
         }
 
         bool HasMsg(string text)
         {
-            var list = copter.getMsgList();
-            for (int i = 0; i < list.Count; i++)
-            {
-                if (list[i].msg.StartsWith(text)) return true;
-            }
-            return false;
+            return CountMsg(text) > 0;
         }
 
         float Param(string name)
@@ -48,6 +58,30 @@ namespace GarsaNex.Tests
             Assert.True(Wait.For(() => copter.getUser2NameInit()));
             Assert.Equal("MOTORS", copter.getUser2Names().label);
             Assert.Equal("m0", copter.getUser2Names().name1.Trim('\0'));
+        }
+
+        [Fact]
+        public void StreamConnectionIsReopenedAfterTheAircraftClosesIt()
+        {
+            int requests = CountMsg("status 0 rate");
+            // The aircraft's end of the stream connection closes, as when it drops the ground station.
+            BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            object link = typeof(Aircraft.Aircraft).GetField("link", field).GetValue(aircraft);
+            ((Socket)link.GetType().GetField("tcp", field).GetValue(link)).Shutdown(SocketShutdown.Both);
+            // On reconnect the link asks for its stream rates again, and the aircraft reports it.
+            Assert.True(Wait.For(() => CountMsg("status 0 rate") > requests));
+        }
+
+        [Fact]
+        public void ConnectingAgainWhileDatagramsArriveKeepsTheLink()
+        {
+            // Each connect closes the datagram client that the receive worker is using.
+            for (int i = 0; i < 300; i++)
+            {
+                copter.connect();
+                System.Threading.Thread.Sleep(1);
+            }
+            Assert.True(Wait.For(copter.getOnline));
         }
 
         [Fact]
