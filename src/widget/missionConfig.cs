@@ -401,11 +401,12 @@ namespace GarsaNex.widget {
         }
 
         /// <summary>
-        /// Keeps missionList aligned with grid rows. It drops the entry at the removed row, then
-        /// renumbers counts to 1..n.
+        /// Keeps missionList aligned with grid rows. It drops the entries at the removed rows that
+        /// the list still holds (Load empties it before clearing the grid), then renumbers counts
+        /// to 1..n.
         /// </summary>
         private void dataGridViewMission_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e) {
-            missionList.RemoveAt(e.RowIndex);
+            for (int r = 0; r < e.RowCount && e.RowIndex < missionList.Count; r++) missionList.RemoveAt(e.RowIndex);
             for (int i = 0; i < missionList.Count; i++) {
                 if (missionList[i] != null) {
                     missionControl mission = missionList[i];

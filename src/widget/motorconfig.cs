@@ -28,9 +28,9 @@ namespace GarsaNex.widget
 
         public void setCopter(ref Copter copter_ref)
         {
-            // The image path is built from the current working directory, not the executable's
-            // folder, and Load throws if the file is missing there.
-            pictureMotor.Load(Environment.CurrentDirectory + Path.DirectorySeparatorChar + "motor4.png");
+            // The image is shipped next to the executable, so it is taken from there whatever the
+            // working directory.
+            pictureMotor.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "motor4.png"));
             // Start and Stop both dereference copter, so this must run before either button is
             // clicked.
             copter = copter_ref;

@@ -156,13 +156,13 @@ namespace GarsaNex.widget
                 string line;
                 while ((line = fr.ReadLine()) != null)
                 {
-                    if (line.Count() > 0)
+                    if (line.Count() > 0 && line.IndexOf('\t') >= 0)
                     {
                         string name, value;
                         // The name is the text before the first tab and the description is the
                         // text after the last tab; any middle columns are ignored. Example:
-                        // "ABC\tx\tmotor gain" gives "ABC" and "motor gain". Every non-empty line
-                        // needs a tab.
+                        // "ABC\tx\tmotor gain" gives "ABC" and "motor gain". A line without a tab
+                        // is skipped.
                         name = line.Substring(0, line.IndexOf('\t'));
                         value = line.Substring(line.LastIndexOf('\t') + 1);
 
@@ -430,13 +430,14 @@ namespace GarsaNex.widget
                 loadParamPercent = (num * 100) / paramSetList.Count;
                 paramUpdateStatus = "Update:" + num.ToString() + "/" + paramSetList.Count.ToString();
                 UIFlusher uiFlush = new UIFlusher(UIUpdate);
-                // Marshals the progress update to the UI thread without waiting for it.
-                base.BeginInvoke(uiFlush);
+                // Marshals the progress update to the UI thread without waiting for it; once the
+                // control is closed the worker ends.
+                try { base.BeginInvoke(uiFlush); } catch (InvalidOperationException) { return; }
             }
             
             Trace.TraceInformation("setParamTimeoutWork Done");
             dataUiUpdater buildUpdater = new dataUiUpdater(dataUISetUpdate);
-            base.BeginInvoke(buildUpdater);
+            try { base.BeginInvoke(buildUpdater); } catch (InvalidOperationException) { }
         }
         /// <summary>
         /// Polls every 50 ms. The 500 ms timeout counts from the last time the received count
@@ -492,7 +493,7 @@ namespace GarsaNex.widget
                 }
 
                 UIFlusher uiFlush = new UIFlusher(UIUpdate);
-                base.BeginInvoke(uiFlush);
+                try { base.BeginInvoke(uiFlush); } catch (InvalidOperationException) { return; }
 
                 Thread.Sleep(50);
             }
@@ -503,7 +504,7 @@ namespace GarsaNex.widget
             paramList = copter.getParamList();
             dataUiUpdater buildUpdater = new dataUiUpdater(dataUILoadUpdate);
             // The tree is rebuilt only after a load, since only a load changes the set of labels.
-            base.BeginInvoke(buildUpdater);
+            try { base.BeginInvoke(buildUpdater); } catch (InvalidOperationException) { }
         }
 
         /* Button Event*/
@@ -526,6 +527,11 @@ namespace GarsaNex.widget
                         if (!editValue.Equals(value))
                         {
                             cellStyle.BackColor = Color.LightSkyBlue;
+                            cell.Style = cellStyle;
+                        }
+                        else
+                        {
+                            cellStyle.BackColor = Color.White;
                             cell.Style = cellStyle;
                         }
                     }
