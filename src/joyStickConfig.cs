@@ -95,9 +95,9 @@ namespace GarsaNex
                     joyStickConfig.joyStickItem item = new joyStickConfig.joyStickItem();
                     item.name = name;
                     this.joyStickItemList.Add(item);
-                    // Set on the worker thread and cleared on the UI thread after the source boxes
-                    // are rebuilt. Rebuilding only when a new name appears avoids clearing the
-                    // boxes on every poll.
+                    // Set on the worker thread and cleared on the UI thread before the source boxes
+                    // are rebuilt, so a name added during a rebuild brings another one. Rebuilding
+                    // only when a new name appears avoids clearing the boxes on every poll.
                     this.checkBoxUpdateCheck = true;
                 }
             }
@@ -131,13 +131,16 @@ namespace GarsaNex
 
         private void UIUpdateComboBoxSource(ComboBox comboBox)
         {
-            // Items are rebuilt in list order, so the order matches the grid rows.
+            // Items are rebuilt in list order, so the order matches the grid rows. The chosen
+            // source is selected again, since clearing the items drops it.
+            object selected = comboBox.SelectedItem;
             comboBox.Items.Clear();
             for (int i = 0; i < this.joyStickItemList.Count; i++)
             {
                 joyStickConfig.joyStickItem item = this.joyStickItemList[i];
                 comboBox.Items.Add(item.name);
             }
+            comboBox.SelectedItem = selected;
         }
         private void UIUpdateComboBoxSources()
         {
@@ -196,8 +199,8 @@ namespace GarsaNex
 
             if (this.checkBoxUpdateCheck)
             {
-                this.UIUpdateComboBoxSources();
                 this.checkBoxUpdateCheck = false;
+                this.UIUpdateComboBoxSources();
             }
 
             // Device labels are cleared when the device goes offline, so stale names are not
@@ -350,9 +353,10 @@ namespace GarsaNex
         //task
         private void joyStickUpdater()
         {
-            // BeginInvoke below throws if the control's window handle does not exist yet. This
-            // delay comes before the first call. It also gives loadConfig time to fill the list
-            // before this thread touches it.
+            // BeginInvoke below throws if the control's window handle does not exist yet, and
+            // once the control is disposed; the loop goes on in the first case and ends in the
+            // second. This delay comes before the first call. It also gives loadConfig time to
+            // fill the list before this thread touches it.
             Thread.Sleep(2000);
             while(true)
             {
@@ -366,11 +370,11 @@ namespace GarsaNex
                     // Runs the send on the UI thread, because joyStickSend reads combo boxes and
                     // check boxes. It is queued before UIUpdate, so each cycle sends first and
                     // refreshes the display after.
-                    base.BeginInvoke(joyStickSenderDelegate);
+                    try { base.BeginInvoke(joyStickSenderDelegate); } catch (InvalidOperationException) { if (base.IsDisposed) return; }
                 }
                 // Refreshed offline too, so the device labels are cleared when it is lost.
                 joyStickConfig.UIFlusher uiUpdateDelegate = new joyStickConfig.UIFlusher(this.UIUpdate);
-                base.BeginInvoke(uiUpdateDelegate);
+                try { base.BeginInvoke(uiUpdateDelegate); } catch (InvalidOperationException) { if (base.IsDisposed) return; }
                 // A 20 ms pause gives at most about 50 polls per second, fewer once daemon update
                 // time is added. Each poll queues two UI calls.
                 Thread.Sleep(20);

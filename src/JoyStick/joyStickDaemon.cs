@@ -18,6 +18,10 @@ namespace GarsaNex.JoyStick
         joyStick joyStick;
         JoystickState joyStickStatus;
         Joystick joyStickSharpDX;
+        /// <summary>
+        /// One for the daemon's life; every retry in update() lists the devices through it.
+        /// </summary>
+        SharpDX.DirectInput.DirectInput directInput = new SharpDX.DirectInput.DirectInput();
         string joyStickString;
         string productName;
         string typeName;
@@ -164,10 +168,6 @@ namespace GarsaNex.JoyStick
 
         void joyStickGetDevice()
         {
-            SharpDX.DirectInput.DirectInput directInput = new SharpDX.DirectInput.DirectInput();
-
-
-
             // Only devices reported as Gamepad are taken; devices of any other type are skipped.
             DeviceType joystickDevice = DeviceType.Gamepad;
 
@@ -245,6 +245,8 @@ namespace GarsaNex.JoyStick
                 }
                 catch (Exception)
                 {
+                    // The lost device is released; a reconnect opens a new one.
+                    joyStickSharpDX.Dispose();
                     isGetJoystick = false;
 
                     productName = "";

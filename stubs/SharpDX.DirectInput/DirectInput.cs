@@ -42,7 +42,7 @@ namespace SharpDX.DirectInput
         }
     }
 
-    public class Joystick
+    public class Joystick : IDisposable
     {
         public Joystick(DirectInput directInput, Guid instanceGuid)
         {
@@ -54,6 +54,13 @@ namespace SharpDX.DirectInput
         }
 
         public void Acquire()
+        {
+        }
+
+        /// <summary>
+        /// The file is read whole at each poll, so there is nothing held to release.
+        /// </summary>
+        public void Dispose()
         {
         }
 
