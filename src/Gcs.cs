@@ -131,8 +131,10 @@ namespace GarsaNex
                 int[] ipValue = new int[4];
                 string[] ipSplit = new string[4];
                 // Expects four dot-separated parts. A box is filled only when its part parses as
-                // an int. The 0–255 range is checked later, on connect.
+                // an int; a missing part is null and leaves its box as it is. The 0–255 range is
+                // checked later, on connect.
                 ipSplit = ip.Split('.');
+                Array.Resize(ref ipSplit, 4);
                 if (int.TryParse(ipSplit[0], out ipValue[0]))
                 {
                     textBoxIP1.Text = ipSplit[0];
@@ -326,7 +328,7 @@ namespace GarsaNex
                 // BeginInvoke hands the refresh to the UI thread without waiting. The worker never
                 // touches controls directly.
                 logFlusher LFlusher = new logFlusher(logUIUpdate);
-                this.BeginInvoke(LFlusher);
+                try { this.BeginInvoke(LFlusher); } catch (InvalidOperationException) { return; }
                 Thread.Sleep(2);
             }
             Trace.TraceInformation("Gcs start get log done");
@@ -406,12 +408,12 @@ namespace GarsaNex
             {
                 Thread.Sleep(100);
             }
-            // Refreshes the status strip every 200 ms for the life of the process. IsBackground
+            // Refreshes the status strip every 200 ms until the form is closed. IsBackground
             // lets the process exit without stopping this loop.
             while (true)
             {
                 statusFlusher SFlusher = new statusFlusher(statusUIUpdate);
-                this.BeginInvoke(SFlusher);
+                try { this.BeginInvoke(SFlusher); } catch (InvalidOperationException) { return; }
                 Thread.Sleep(200);
             }
         }
@@ -565,8 +567,7 @@ namespace GarsaNex
             float fileTimeout=500;
             byte[] buffer;
             byte[] fileBuffer = new byte[200];
-            // Any open or read failure only logs and returns. fileUpdateStatus is not touched, so
-            // the label keeps its previous text.
+            // Any open or read failure is logged and shown in the label, and the send ends.
             try
             {
                 FileStream fileStream = new FileStream(loadFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -588,6 +589,9 @@ namespace GarsaNex
             catch
             {
                 Trace.TraceInformation("Load File:"+loadFilePath+",failed");
+                fileUpdateStatus = "Load failed";
+                fileFlusher FFlusher = new fileFlusher(fileUIUpdate);
+                try { this.BeginInvoke(FFlusher); } catch (InvalidOperationException) { }
                 return;
             }
             fileUpdateStatus = "Start";
@@ -606,7 +610,7 @@ namespace GarsaNex
                 {
                     fileUpdateStatus = "timeout";
                     fileFlusher FFlusher = new fileFlusher(fileUIUpdate);
-                    this.BeginInvoke(FFlusher);
+                    try { this.BeginInvoke(FFlusher); } catch (InvalidOperationException) { }
                     return;
                 }
             }
@@ -644,7 +648,7 @@ namespace GarsaNex
                     Trace.TraceInformation("Send File OK");
                     fileUpdateStatus = "OK";
                     fileFlusher FFlusher = new fileFlusher(fileUIUpdate);
-                    this.BeginInvoke(FFlusher);
+                    try { this.BeginInvoke(FFlusher); } catch (InvalidOperationException) { }
                     // Only a successful transfer triggers reconnect. The Fail and timeout paths
                     // leave the connection as it is.
                     copter.reconnect();
@@ -655,14 +659,14 @@ namespace GarsaNex
                     Trace.TraceInformation("Send File Fail");
                     fileUpdateStatus = "Fail";
                     fileFlusher FFlusher = new fileFlusher(fileUIUpdate);
-                    this.BeginInvoke(FFlusher);
+                    try { this.BeginInvoke(FFlusher); } catch (InvalidOperationException) { }
                     return;
                 }
                 if ((DateTime.Now - timeout).TotalMilliseconds > fileTimeout)
                 {
                     fileUpdateStatus = "timeout";
                     fileFlusher FFlusher = new fileFlusher(fileUIUpdate);
-                    this.BeginInvoke(FFlusher);
+                    try { this.BeginInvoke(FFlusher); } catch (InvalidOperationException) { }
                     return;
                 }
                 // The timeout restarts only when the vehicle's reported chunk count changes.
@@ -674,7 +678,7 @@ namespace GarsaNex
                 lastFileCount = copter.getFileCount();
                 fileUpdateStatus = lastFileCount.ToString()+"/" + fileRound.ToString();
                 fileFlusher LFlusher = new fileFlusher(fileUIUpdate);
-                this.BeginInvoke(LFlusher);
+                try { this.BeginInvoke(LFlusher); } catch (InvalidOperationException) { return; }
                 Thread.Sleep(2);
             }
         }

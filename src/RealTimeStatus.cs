@@ -637,7 +637,8 @@ namespace GarsaNex
                 zgc_ZoomEvent(zgcR);
 
                 flusher printtest = UpdateUI;
-                BeginInvoke(printtest);
+                // Once the control is closed the refresh ends.
+                try { BeginInvoke(printtest); } catch (InvalidOperationException) { return; }
             }
         }
 
@@ -829,7 +830,9 @@ namespace GarsaNex
             if (modeItems.Count > 0)
             {
                 zgc.GraphPane.GraphObjList.Clear();
-                zgc_drawMode(zgc);
+                // Clear Data empties the list on the UI thread; the lock keeps it whole while
+                // the bands are drawn.
+                lock (modeItems) zgc_drawMode(zgc);
                 if (zgc == zgcL)
                 {
                     if (cursorLineL != null) zgc.GraphPane.GraphObjList.Add(cursorLineL);
@@ -871,7 +874,7 @@ namespace GarsaNex
             // Resetting mode lets the next sample open a new band after the history is cleared.
             // All plot selections are dropped too.
             mode = -1;
-            modeItems.Clear();
+            lock (modeItems) modeItems.Clear();
             copter.clearData();
 
             foreach (Label label in labelList)

@@ -24,7 +24,7 @@ namespace GarsaNex.awTracer
         //无换行符
         public override void Write(string message)
         {
-            Console.WriteLine(message);
+            Console.Write(message);
             File.AppendAllText(pathName, message);
         }
         //有换行符
@@ -53,7 +53,7 @@ namespace GarsaNex.awTracer
 
                 msg += "异常对象:" + Environment.NewLine + ex.StackTrace + Environment.NewLine;
 
-                msg += "调用堆栈:" + Environment.NewLine + ex.StackTrace.Trim() + Environment.NewLine;
+                msg += "调用堆栈:" + Environment.NewLine + ex.StackTrace?.Trim() + Environment.NewLine;
 
                 msg += "触发方法:" + Environment.NewLine + ex.TargetSite + Environment.NewLine;
             }

@@ -54,7 +54,8 @@ namespace GarsaNex.widget
             while (true)
             {
                 UIFlusher uiFlush = new UIFlusher(UIUpdate);
-                this.BeginInvoke(uiFlush);
+                // Once the control is closed the refresh ends.
+                try { this.BeginInvoke(uiFlush); } catch (InvalidOperationException) { return; }
                 Thread.Sleep(100);
             }
         }
