@@ -156,7 +156,7 @@ namespace GarsaNex.widget
                 string line;
                 while ((line = fr.ReadLine()) != null)
                 {
-                    if (line.Count() > 0 && line.IndexOf('\t') >= 0)
+                    if (line.IndexOf('\t') >= 0)
                     {
                         string name, value;
                         // The name is the text before the first tab and the description is the
