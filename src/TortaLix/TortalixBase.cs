@@ -605,7 +605,7 @@ namespace GarsaNex.TortaLix
             }
         }
 
-        public static T BytesToStruct2<T>(byte[] bytes, int startIndex, int length)
+        public static T BytesToStruct<T>(byte[] bytes, int startIndex, int length)
         {
             if (bytes == null)
                 return default(T);
@@ -641,9 +641,9 @@ namespace GarsaNex.TortaLix
             }
         }
 
-        public static object BytesToStruct(byte[] bytes, Type strcutType)
+        public static object BytesToStruct(byte[] bytes, Type structType)
         {
-            int size = Marshal.SizeOf(strcutType);
+            int size = Marshal.SizeOf(structType);
             IntPtr buffer = Marshal.AllocHGlobal(size);
             try
             {
@@ -654,7 +654,7 @@ namespace GarsaNex.TortaLix
                     Array.Copy(bytes, source, bytes.Length);
                 }
                 Marshal.Copy(source, 0, buffer, size);
-                return Marshal.PtrToStructure(buffer, strcutType);
+                return Marshal.PtrToStructure(buffer, structType);
             }
             finally
             {
@@ -670,7 +670,7 @@ namespace GarsaNex.TortaLix
         }
         private UInt16 tortalix_crc16_update(byte data, ref UInt16 crc)
         {
-            byte tmp = (byte)(data ^ (byte)(crc & 0xff));
+            byte tmp = (byte)(data ^ (crc & 0xff));
             tmp ^= (byte)(tmp << 4);
             crc = (UInt16)(crc >> 8);
             crc ^= (UInt16)(tmp << 8);
@@ -1066,7 +1066,7 @@ namespace GarsaNex.TortaLix
                         {
                             mission_control_s control = new mission_control_s { };
                             missionControl temp = new missionControl();
-                            control = BytesToStruct2<mission_control_s>(item.data, 0, item.length);
+                            control = BytesToStruct<mission_control_s>(item.data, 0, item.length);
                             temp.count = item.count;
                             temp.mode = control.mode;
 
@@ -1745,8 +1745,6 @@ namespace GarsaNex.TortaLix
         {
             tortalix_status_mission_info_s item = new tortalix_status_mission_info_s { };
             item = (tortalix_status_mission_info_s)BytesToStruct(msg.data, item.GetType());
-            DateTime time = DateTime.Now;
-            Double runTime = (time - timeStart).TotalMilliseconds / 1000.0;
             this.missionStatus = item.status;
             this.missionStatusTime = item.time;
             this.missionStatusTotal = item.total;

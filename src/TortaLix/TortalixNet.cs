@@ -14,13 +14,13 @@ namespace GarsaNex.TortaLix
         private static int udpPort = 9696;
         private static int tcpPort = 9697;
 
-        private Thread udpReceviceThread;
-        private Thread tcpReceviceThread;
+        private Thread udpReceiveThread;
+        private Thread tcpReceiveThread;
 
         byte[] udpBuffer;
         byte[] tcpBuffer;
 
-        UdpClient updClient;
+        UdpClient udpClient;
         Socket tcpClient;
 
         static IPEndPoint udpReceivePoint;
@@ -40,13 +40,13 @@ namespace GarsaNex.TortaLix
             decode_init(ref decodeUdp, DECODERTYPE.UDP);
             decode_init(ref decodeTcp, DECODERTYPE.TCP);
 
-            udpReceviceThread = new Thread(udpReceiveWorker);
-            udpReceviceThread.IsBackground = true;
-            udpReceviceThread.Start();
+            udpReceiveThread = new Thread(udpReceiveWorker);
+            udpReceiveThread.IsBackground = true;
+            udpReceiveThread.Start();
 
-            tcpReceviceThread = new Thread(tcpReceiveWorker);
-            tcpReceviceThread.IsBackground = true;
-            tcpReceviceThread.Start();
+            tcpReceiveThread = new Thread(tcpReceiveWorker);
+            tcpReceiveThread.IsBackground = true;
+            tcpReceiveThread.Start();
 
             mainUpdater = new Thread(mainUpdate);
             mainUpdater.IsBackground = true;
@@ -85,9 +85,9 @@ namespace GarsaNex.TortaLix
         public void connect()
         {
             // The old client must be closed before binding the same local port again.
-            if (updClient != null)
+            if (udpClient != null)
 			{
-				updClient.Close();
+				udpClient.Close();
 			}
 
 			// Datagrams are received on the same port number they are sent to, on any local
@@ -95,7 +95,7 @@ namespace GarsaNex.TortaLix
 			udpReceivePoint = new IPEndPoint(IPAddress.Any, udpPort);
 			udpSendPoint = new IPEndPoint(IPAddress.Parse(clientAddr), udpPort);
 
-			updClient = new UdpClient(udpReceivePoint);
+			udpClient = new UdpClient(udpReceivePoint);
 			System.Diagnostics.Trace.TraceInformation("Net Connect to IP:"+clientAddr+" udpPort:"+udpPort+" tcpPort:"+tcpPort);
 			connectStart = true;
         }
@@ -143,7 +143,7 @@ namespace GarsaNex.TortaLix
 				{
 					try
 					{
-						updClient.Send(data, length, udpSendPoint);
+						udpClient.Send(data, length, udpSendPoint);
 					}
 					catch
 					{
@@ -197,9 +197,9 @@ namespace GarsaNex.TortaLix
                 try
                 {
                     // Available is checked first so Receive does not block while no data is waiting.
-                    if (connectStart && updClient.Available > 0)
+                    if (connectStart && udpClient.Available > 0)
                     {
-                        udpBuffer = updClient.Receive(ref udpReceivePoint);
+                        udpBuffer = udpClient.Receive(ref udpReceivePoint);
                         decode(ref decodeUdp, udpBuffer, udpBuffer.Count());
                     }
                     else
@@ -321,15 +321,15 @@ namespace GarsaNex.TortaLix
                         tcpConnected = true;
                         // Status rates and user names are requested right after each connect, so a
                         // reconnected aircraft gets the same settings again.
-                        tortalix_encode_control_status_rate(0, this.basicFreq);
-                        tortalix_encode_control_status_rate(1, this.basicFreq);
-                        tortalix_encode_control_status_rate(2, this.gpsFreq);
-                        tortalix_encode_control_status_rate(3, this.sensorStatusFreq);
-                        // Stream index 4 is not requested here.
-                        tortalix_encode_control_status_rate(5, this.user1Freq);
-                        tortalix_encode_control_status_rate(6, this.user2Freq);
-                        tortalix_encode_control_status_rate(7, this.user3Freq);
-                        tortalix_encode_control_status_rate(8, this.user4Freq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.BASIC_INFO, this.basicFreq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.MISSION_INFO, this.basicFreq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.GPS_INFO, this.gpsFreq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.SENSOR_INFO, this.sensorStatusFreq);
+                        // SENSOR_CALIB_INFO is not requested here.
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.USER1_INFO, this.user1Freq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.USER2_INFO, this.user2Freq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.USER3_INFO, this.user3Freq);
+                        tortalix_encode_control_status_rate((byte)ITEM_STATUS.USER4_INFO, this.user4Freq);
                         tortalix_encode_status_user1_name_info();
                         tortalix_encode_status_user2_name_info();
                         tortalix_encode_status_user3_name_info();
