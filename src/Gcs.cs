@@ -262,12 +262,12 @@ namespace GarsaNex
             int logCount = 0;
             int logNum = 0;
             int lastLogCount = 0;
-            bool logFlag = false;
-            bool logFlag2 = false;
+            bool logDone = false;
+            bool logTimeout = false;
             List<int> logLoss = new List<int>();
             DateTime t1 = DateTime.Now;
             Trace.TraceInformation("Gcs start get log");
-            while ((logFlag == false) && (logFlag2 == false))
+            while ((logDone == false) && (logTimeout == false))
             {
                 logList = copter.getLogList();
                 logCount = copter.getLogCount();
@@ -282,7 +282,7 @@ namespace GarsaNex
                 if (copter.checkLogHasDone())
                 {
                     loadLogPercent = 100;
-                    logFlag = true;
+                    logDone = true;
                     logUpdateStatus = "Done";
                 }
                 // Stall handling. While logCount is unchanged, a gap of 200–500 ms since the last
@@ -301,7 +301,7 @@ namespace GarsaNex
                                 TortalixBase.log_s l=logList[i];
                                 if(l.init==false)
                                 {
-                                    logLoss.Add((int)l.id);
+                                    logLoss.Add(l.id);
                                 }
                             }
                         }
@@ -309,7 +309,7 @@ namespace GarsaNex
                     else if (span > 500)
                     {
                         Trace.TraceInformation("Gcs get log timeout");
-                        logFlag2 = true;
+                        logTimeout = true;
                         logUpdateStatus = "Timeout";
                     }
                 }
@@ -333,7 +333,7 @@ namespace GarsaNex
             }
             Trace.TraceInformation("Gcs start get log done");
             // Only a completed download offers to save. After a timeout nothing is written.
-            if (logFlag)
+            if (logDone)
             {
                 // The dialog and the writing of the file run on the UI thread; Invoke waits for them.
                 this.Invoke((MethodInvoker)delegate
@@ -425,7 +425,7 @@ namespace GarsaNex
             dialog.Filter = "(log file)|*.bin";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                logMatlab matmaker = new logMatlab(dialog.FileName);
+                new logMatlab(dialog.FileName);
             }
         }
 
@@ -441,8 +441,8 @@ namespace GarsaNex
                 string ip;
                 ip = textBoxIP1.Text + "." + textBoxIP2.Text + "." + textBoxIP3.Text + "." + textBoxIP4.Text;
   
-                int p1;
-                int p2;
+                int udpPort;
+                int tcpPort;
                 int ipInt1;
                 int ipInt2;
                 int ipInt3;
@@ -470,12 +470,12 @@ namespace GarsaNex
                     isOk = false;
                     textBoxIP4.BackColor = Color.Red;
                 }
-                if(false == int.TryParse(textBoxUdpPort.Text,out p1))
+                if(false == int.TryParse(textBoxUdpPort.Text,out udpPort))
                 {
                     isOk = false;
                     textBoxUdpPort.BackColor = Color.Red;
                 }
-                if (false == int.TryParse(textBoxTcpPort.Text, out p2))
+                if (false == int.TryParse(textBoxTcpPort.Text, out tcpPort))
                 {
                     isOk = false;
                     textBoxTcpPort.BackColor = Color.Red;
@@ -500,12 +500,12 @@ namespace GarsaNex
                     isOk = false;
                     textBoxIP4.BackColor = Color.Red;
                 }
-                if ((p1 < 0) || (p1 > 65535))
+                if ((udpPort < 0) || (udpPort > 65535))
                 {
                     isOk = false;
                     textBoxUdpPort.BackColor = Color.Red;
                 }
-                if ((p2 < 0) || (p2 > 65535))
+                if ((tcpPort < 0) || (tcpPort > 65535))
                 {
                     isOk = false;
                     textBoxTcpPort.BackColor = Color.Red;
@@ -521,8 +521,7 @@ namespace GarsaNex
                     textBoxUdpPort.BackColor = Color.White;
                     textBoxTcpPort.BackColor = Color.White;
                     copter.setIP(ip);
-                    // UDP port first, then TCP.
-                    copter.setPort(p1, p2);
+                    copter.setPort(udpPort, tcpPort);
                     copter.connect();
                     realTimeStatus1.connectAction(false);
                     connect = true;

@@ -69,14 +69,12 @@ namespace GarsaNex
         /// </summary>
         public LogDescriber[] GetLogDescribers()
         {
-            var Describers = Describer.Values;
             LogDescriber[] tmp = new LogDescriber[DescriberReal.Count];
             int index = 0;
             foreach (var item in Describer.Values)
             {
                 if (DescriberReal.ContainsKey(item.type))
                 {
-                    tmp[index] = new LogDescriber();
                     tmp[index] = item;
                     index++;
                 }
@@ -200,7 +198,7 @@ namespace GarsaNex
             public byte type;
             public int length;
             public string name;
-            public string fomat;
+            public string format;
             public string label;
             public string[] labels;
         }
@@ -275,7 +273,7 @@ namespace GarsaNex
 
                     tmp.Initialize();
                     stream.Read(tmp, 0, formatLength);
-                    logDescriber.fomat = Encoding.ASCII.GetString(tmp).Trim('\0');
+                    logDescriber.format = Encoding.ASCII.GetString(tmp).Trim('\0');
 
                     tmp.Initialize();
                     stream.Read(tmp, 0, labelLength);
@@ -287,7 +285,7 @@ namespace GarsaNex
                     // length must be at least 11.
                     if (logDescriber.length < 3
                         || logDescriber.length - 3 > streamLeng
-                        || FormatSize(logDescriber.fomat) > logDescriber.length - 3)
+                        || FormatSize(logDescriber.format) > logDescriber.length - 3)
                     {
                         // The stream position stays after the 108-byte layout body, so scanning
                         // resumes past the rejected layout rather than inside it.
@@ -361,13 +359,13 @@ namespace GarsaNex
                         // record the scan resumes at the next header. A record cut short by the end
                         // of the file is not decoded.
                         if (stream.Read(tmp, 0, logDescriber.length-3) < logDescriber.length-3) break;
-                        int dataLength = logDescriber.fomat.Length;
+                        int dataLength = logDescriber.format.Length;
                         logData.number = new bool[dataLength];
                         logData.data = new double[dataLength];
 
                         // Field j in data and number lines up with letter j of the format and with
                         // labels[j], which is how the getters pick a column by label position.
-                        foreach (var format in logDescriber.fomat)
+                        foreach (var format in logDescriber.format)
                         {
                             logData.number[j] = true;
                             switch (format)
