@@ -56,7 +56,7 @@ namespace GarsaNex
             /// <summary>
             /// Rebuilt from the copter's data list on every tick while the value is plotted.
             /// </summary>
-            public PointPairList polintList = new PointPairList();
+            public PointPairList pointList = new PointPairList();
         };
 
         public RealTimeStatus()
@@ -451,8 +451,7 @@ namespace GarsaNex
                             DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
                             DataGridViewCellCollection cells = dataGridViewMsg.Rows[dataGridViewMsg.RowCount - 1].Cells;
                             cellStyle.ForeColor = System.Drawing.Color.Red;
-                            // Index 1 is the LEVEL column, matching DATATYPE.
-                            cells[1].Style = cellStyle;
+                            cells[(int)DATATYPE.LEVEL].Style = cellStyle;
                         }
                         else if (msg.level == 1)
                         {
@@ -535,7 +534,7 @@ namespace GarsaNex
             TortaLix.TortalixBase.object_s data;
             // Red is used when all 13 palette entries are already taken on that chart.
             Color color = Color.Red;
-            target.polintList.Clear();
+            target.pointList.Clear();
             List<TortaLix.TortalixBase.object_s> data_list = copter.getDataList(target.dataName);
             if (data_list != null)
             {
@@ -547,7 +546,7 @@ namespace GarsaNex
 
                     if (data.time >= zgc.GraphPane.XAxis.Scale.Min && data.time <= zgc.GraphPane.XAxis.Scale.Max)
                     {
-                        target.polintList.Add(data.time, data.value);
+                        target.pointList.Add(data.time, data.value);
                     }
                 }
 
@@ -574,7 +573,7 @@ namespace GarsaNex
                             }
                         }
                     }
-                    zgc.AddCurveLock(target.className + "." + target.labelName, target.polintList, color);
+                    zgc.AddCurveLock(target.className + "." + target.labelName, target.pointList, color);
                 }
             }
         }
@@ -621,7 +620,7 @@ namespace GarsaNex
                 if (zgcRangeEnable)
                 {
                     //range track
-                    double t = (double)(DateTime.Now - copter.getTime()).TotalMilliseconds / 1000;
+                    double t = (DateTime.Now - copter.getTime()).TotalMilliseconds / 1000;
                     zgcL.GraphPane.XAxis.Scale.Max = t+0.5;
                     zgcL.GraphPane.XAxis.Scale.Min = t - zgcRange;
                     zgcR.GraphPane.XAxis.Scale.Max = t + 0.5;
@@ -636,9 +635,9 @@ namespace GarsaNex
                 zgc_ZoomEvent(zgcL);
                 zgc_ZoomEvent(zgcR);
 
-                flusher printtest = UpdateUI;
+                flusher uiFlusher = UpdateUI;
                 // Once the control is closed the refresh ends.
-                try { BeginInvoke(printtest); } catch (InvalidOperationException) { return; }
+                try { BeginInvoke(uiFlusher); } catch (InvalidOperationException) { return; }
             }
         }
 

@@ -125,7 +125,7 @@ namespace GarsaNex
                 // Each entry is the mode's byte value, a colon, then its name, for example
                 // "3:Name" for a member with value 3. joyStickSend parses the part before the
                 // colon back into a byte, so enum values must fit in a byte.
-                comboBox.Items.Add((int)(byte)flightMode + ":" + flightMode);
+                comboBox.Items.Add((byte)flightMode + ":" + flightMode);
             }
         }
 

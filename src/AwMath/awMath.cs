@@ -17,14 +17,14 @@ namespace GarsaNex.AwMath
         public static bool byteToBool(byte data)
         {
             // Only exactly 1 is true; any other nonzero byte reads as false.
-            if (data == (byte)1) return true;
+            if (data == 1) return true;
             return false;
         }
         //----------------------------------------
         public static byte boolToByte(bool data)
         {
-            if (data) return (byte)1;
-            return (byte)0;
+            if (data) return 1;
+            return 0;
         }
         //----------------------------------------
         public static bool xmlGetValue<T>(string name, string itemName, string itemValue, ref T val) where T : IComparable, IConvertible

@@ -68,15 +68,15 @@ namespace GarsaNex.JoyStick
         {
             // Maps 0..65534 onto -1..1 around short.MaxValue as centre: 32767 gives 0, 0 gives -1,
             // 65535 is clamped to 1.
-            double value2 = ((double)value - short.MaxValue)/(double)short.MaxValue;
+            double scaledValue = ((double)value - short.MaxValue)/short.MaxValue;
 
-            if (value2 > 1)
+            if (scaledValue > 1)
             {
-                value2 = 1;
+                scaledValue = 1;
             }
-            else if (value2 < -1)
+            else if (scaledValue < -1)
             {
-                value2 = -1;
+                scaledValue = -1;
             }
 
 
@@ -85,12 +85,12 @@ namespace GarsaNex.JoyStick
             joyStickValue a = dictionary[name];
             if (a != null)
             {
-                if (a.init && value2 != a.value)
+                if (a.init && scaledValue != a.value)
                 {
                     a.used = true;               
                 }
                 a.init  = true;
-                a.value = value2;
+                a.value = scaledValue;
                 dictionary[name] = a;               
             }
         }

@@ -254,8 +254,7 @@ namespace GarsaNex.Robot
                     List<TortalixBase.object_s> objList = link.infoDictionary[name];
                     if (objList.Count > 0)
                     {
-                        double val = objList[objList.Count - 1].value;
-                        return val;
+                        return objList[objList.Count - 1].value;
                     }
                     return 0;
                 }

@@ -78,7 +78,7 @@ namespace GarsaNex.widget {
             gridViewInit(MISSIONLIST.PARAM8, 80);
             // The NUM column holds the 1-based count that maps a row back to missionList, so users
             // cannot edit it.
-            dataGridViewMission.Columns[0].ReadOnly = true;
+            dataGridViewMission.Columns[(int)MISSIONLIST.NUM].ReadOnly = true;
 
             // Background thread so it does not keep the process alive on exit.
             updater = new Thread(updateMissionStatus);
@@ -152,7 +152,7 @@ namespace GarsaNex.widget {
                 for (int i = 0; i < missionList.Count; i++) {
                     mission = missionList[i];
                     mission.count = (ushort)(i + 1);
-                    dataGridViewMission.Rows[i].Cells[0].Value = mission.count;
+                    dataGridViewMission.Rows[i].Cells[(int)MISSIONLIST.NUM].Value = mission.count;
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace GarsaNex.widget {
                 // headers are renamed to the selected mission's names.
                 mission_index = selected[0].Index;
                 int mission_num;
-                int.TryParse(dataGridViewMission.Rows[mission_index].Cells[0].Value.ToString(), out mission_num);
+                int.TryParse(dataGridViewMission.Rows[mission_index].Cells[(int)MISSIONLIST.NUM].Value.ToString(), out mission_num);
                 missionControl mission_select = missionList[mission_num - 1];
                 string[] names = mission_select.getNames();
                 dataGridViewMission.Columns[(int)MISSIONLIST.PARAM1].HeaderText = names[0];
@@ -282,8 +282,8 @@ namespace GarsaNex.widget {
         /// empty.
         /// </summary>
         private void buttonLoadFile_Click(object sender, EventArgs e) {
-            bool canCount, canMode;
-            byte mode = 0;
+            bool canCount, canType;
+            byte type = 0;
             ushort index = 0;
             OpenFileDialog openFile = new OpenFileDialog();
             openFile.Multiselect = false;
@@ -296,26 +296,26 @@ namespace GarsaNex.widget {
                 IEnumerable<XElement> nodeList = root.Elements();
                 foreach (XElement node in nodeList) {
                     canCount = false;
-                    canMode = false;
+                    canType = false;
                     foreach (XAttribute attr in node.Attributes()) {
                         if (awMath.xmlGetValue("Count", attr.Name.LocalName, attr.Value, ref index)) {
                             canCount = true;
                         }
-                        if (awMath.xmlGetValue("Type", attr.Name.LocalName, attr.Value, ref mode)) {
-                            canMode = true;
+                        if (awMath.xmlGetValue("Type", attr.Name.LocalName, attr.Value, ref type)) {
+                            canType = true;
                         }
                     }
                     // A node is used only if it has child elements and both Count and Type
                     // attributes. Only Type 1 becomes a mission and other types are skipped.
                     if (node.Elements().Count() > 0) {
                         if (canCount) {
-                            if (canMode) {
+                            if (canType) {
                                 missionControl minfo = null;
-                                if (mode == 1) {
+                                if (type == (byte)MISSIONTYPE.CONTROL) {
                                     minfo = new missionControl();
                                 }
                                 foreach (XElement cnode in node.Elements()) {
-                                    if (mode == 1) {
+                                    if (type == (byte)MISSIONTYPE.CONTROL) {
                                         // Count is kept as read from the file. Grid lookups later
                                         // use Count - 1 as the list index.
                                         minfo.count = index;
@@ -330,7 +330,7 @@ namespace GarsaNex.widget {
                                         awMath.xmlGetValue("param8", cnode.Name.LocalName, cnode.Value, ref minfo.param[7]);
                                     }
                                 }
-                                if (mode == 1) {
+                                if (type == (byte)MISSIONTYPE.CONTROL) {
                                     missionList.Add(minfo);
                                 }
                             }
@@ -367,16 +367,15 @@ namespace GarsaNex.widget {
                     attr = new XAttribute("Type", (byte)mission.getType());
                     node.Add(attr);
                     if (mission.getType() == MISSIONTYPE.CONTROL) {
-                        missionControl missionMode = mission;
-                        node.SetElementValue("mode", missionMode.mode);
-                        node.SetElementValue("param1", missionMode.param[0]);
-                        node.SetElementValue("param2", missionMode.param[1]);
-                        node.SetElementValue("param3", missionMode.param[2]);
-                        node.SetElementValue("param4", missionMode.param[3]);
-                        node.SetElementValue("param5", missionMode.param[4]);
-                        node.SetElementValue("param6", missionMode.param[5]);
-                        node.SetElementValue("param7", missionMode.param[6]);
-                        node.SetElementValue("param8", missionMode.param[7]);
+                        node.SetElementValue("mode", mission.mode);
+                        node.SetElementValue("param1", mission.param[0]);
+                        node.SetElementValue("param2", mission.param[1]);
+                        node.SetElementValue("param3", mission.param[2]);
+                        node.SetElementValue("param4", mission.param[3]);
+                        node.SetElementValue("param5", mission.param[4]);
+                        node.SetElementValue("param6", mission.param[5]);
+                        node.SetElementValue("param7", mission.param[6]);
+                        node.SetElementValue("param8", mission.param[7]);
                     }
                 }
                 xml.Save(filename);
@@ -393,11 +392,11 @@ namespace GarsaNex.widget {
         }
 
         private void buttonModeLand_Click(object sender, EventArgs e) {
-            copter.setMode(4, 0, 0);
+            copter.setMode((byte)Copter.FLIGHT_MODE.LAND, 0, 0);
         }
 
         private void buttonModeStop_Click(object sender, EventArgs e) {
-            copter.setMode(10, 0, 0);
+            copter.setMode((byte)Copter.FLIGHT_MODE.STOP, 0, 0);
         }
 
         /// <summary>
@@ -411,7 +410,7 @@ namespace GarsaNex.widget {
                 if (missionList[i] != null) {
                     missionControl mission = missionList[i];
                     mission.count = (ushort)(i + 1);
-                    dataGridViewMission.Rows[i].Cells[0].Value = mission.count;
+                    dataGridViewMission.Rows[i].Cells[(int)MISSIONLIST.NUM].Value = mission.count;
                 }
             }
         }
@@ -422,7 +421,7 @@ namespace GarsaNex.widget {
         /// </summary>
         private void dataGridViewMission_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             DataGridViewCellStyle style = new DataGridViewCellStyle();
-            int item, item2;
+            int item;
             byte mode_byte;
             float item_float;
             if (e.RowIndex >= 0 && e.ColumnIndex > (int)MISSIONLIST.MODE && dataGridViewMission.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null) {
@@ -441,8 +440,8 @@ namespace GarsaNex.widget {
             } else if (e.RowIndex >= 0 && e.ColumnIndex == (int)MISSIONLIST.MODE && dataGridViewMission.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null) {
                 missionControl ml;
                 if (byte.TryParse(dataGridViewMission.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out mode_byte)) {
-                    int.TryParse(dataGridViewMission.Rows[e.RowIndex].Cells[(int)MISSIONLIST.NUM].Value.ToString(), out item2);
-                    ml = missionList[item2 - 1];
+                    int.TryParse(dataGridViewMission.Rows[e.RowIndex].Cells[(int)MISSIONLIST.NUM].Value.ToString(), out item);
+                    ml = missionList[item - 1];
                     ml.setMode(mode_byte);
                     // The cell is rewritten with the mission's stored mode. This write raises this
                     // handler again for the same cell.

@@ -9,7 +9,7 @@ namespace GarsaNex.widget
     public partial class motorConfig : System.Windows.Forms.UserControl
     {
         float time;
-        float []motorOuputVal;
+        float []motorOutputVal;
         Copter copter;
 
         public motorConfig()
@@ -18,12 +18,12 @@ namespace GarsaNex.widget
 
             // These defaults match the designer's initial texts "1.0" and "0".
             time = 1.0f;
-            motorOuputVal = new float[4];
+            motorOutputVal = new float[4];
 
-            motorOuputVal[0] = 0.0f;
-            motorOuputVal[1] = 0.0f;
-            motorOuputVal[2] = 0.0f;
-            motorOuputVal[3] = 0.0f;
+            motorOutputVal[0] = 0.0f;
+            motorOutputVal[1] = 0.0f;
+            motorOutputVal[2] = 0.0f;
+            motorOutputVal[3] = 0.0f;
         }
 
         public void setCopter(ref Copter copter_ref)
@@ -49,15 +49,15 @@ namespace GarsaNex.widget
 
             // The run time and outputs are the values last committed by a Leave or an Enter key in
             // their text boxes, not whatever text is showing.
-            copter.setMotorTest(time, motorOuputVal);
+            copter.setMotorTest(time, motorOutputVal);
         }
 
         private void buttonStop_Click(object sender, EventArgs e)
         {
             // This local array hides the field, so Stop leaves the entered output values in place
             // and a later Start sends them again.
-            float[] motorOuputVal = { 0, 0, 0, 0 };
-            copter.setMotorTest(0, motorOuputVal);
+            float[] motorOutputVal = { 0, 0, 0, 0 };
+            copter.setMotorTest(0, motorOutputVal);
         }
 
         void textBoxTimeCheck()
@@ -115,11 +115,11 @@ namespace GarsaNex.widget
                     val = 0.0f;
                     textBox.Text = val.ToString();
                 }
-                motorOuputVal[count] = val;
+                motorOutputVal[count] = val;
             }
             else
             {
-                motorOuputVal[count] = 0.0f;
+                motorOutputVal[count] = 0.0f;
                 textBox.Text = "0.0";
             }
         }

@@ -67,16 +67,16 @@ namespace GarsaNex.widget
             dataGridView1.GetType().GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dataGridView1, true, null);
             dataGridView1.ColumnCount = 5;
 
-            dataGridView1.Columns[0].HeaderText = "No";
-            dataGridView1.Columns[0].Width = 50;
-            dataGridView1.Columns[1].HeaderText = "Name";
-            dataGridView1.Columns[1].Width = 250;
-            dataGridView1.Columns[2].HeaderText = "Value";
-            dataGridView1.Columns[2].Width = 100;
-            dataGridView1.Columns[3].HeaderText = "Edit Value";
-            dataGridView1.Columns[3].Width = 100;
-            dataGridView1.Columns[4].HeaderText = "Describe";
-            dataGridView1.Columns[4].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            dataGridView1.Columns[(int)DATATYPE.ID].HeaderText = "No";
+            dataGridView1.Columns[(int)DATATYPE.ID].Width = 50;
+            dataGridView1.Columns[(int)DATATYPE.NAME].HeaderText = "Name";
+            dataGridView1.Columns[(int)DATATYPE.NAME].Width = 250;
+            dataGridView1.Columns[(int)DATATYPE.VALUE].HeaderText = "Value";
+            dataGridView1.Columns[(int)DATATYPE.VALUE].Width = 100;
+            dataGridView1.Columns[(int)DATATYPE.EDITVALUE].HeaderText = "Edit Value";
+            dataGridView1.Columns[(int)DATATYPE.EDITVALUE].Width = 100;
+            dataGridView1.Columns[(int)DATATYPE.DESC].HeaderText = "Describe";
+            dataGridView1.Columns[(int)DATATYPE.DESC].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
             loadParamDescribe();
         }
@@ -291,7 +291,7 @@ namespace GarsaNex.widget
                 for (int i = 0; i < rows.Count; i++)
                 {
                     DataGridViewCellCollection cells = rows[i].Cells;
-                    if ((cells[1] != null) && (cells[1].Value != null) && cells[1].Value.Equals(param.name))
+                    if ((cells[(int)DATATYPE.NAME] != null) && (cells[(int)DATATYPE.NAME].Value != null) && cells[(int)DATATYPE.NAME].Value.Equals(param.name))
                     {
                         isFind = true;
 
@@ -302,16 +302,16 @@ namespace GarsaNex.widget
                         // white once a send makes the vehicle value equal the edit.
                         if (cells[(int)DATATYPE.EDITVALUE].Value != null)
                         {
-                            float editValue, value_1;
+                            float editValue, currentValue;
                             bool result = float.TryParse(cells[(int)DATATYPE.EDITVALUE].Value.ToString(), out editValue);
-                            bool result_1 = float.TryParse(cells[(int)DATATYPE.VALUE].Value.ToString(), out value_1);
+                            bool currentResult = float.TryParse(cells[(int)DATATYPE.VALUE].Value.ToString(), out currentValue);
                             if (result == true)
                             {
-                                if (result_1 == true)
+                                if (currentResult == true)
                                 {
                                     DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
 
-                                    if (value_1 == editValue)
+                                    if (currentValue == editValue)
                                     {
                                         cellStyle.BackColor = Color.White;
                                     }
@@ -622,7 +622,7 @@ namespace GarsaNex.widget
                         DataGridViewCellCollection cells = rows[i].Cells;
                         DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
 
-                        if (cells[1].Value != null)
+                        if (cells[(int)DATATYPE.NAME].Value != null)
                         {
                             // Empty text clears every highlight.
                             if (!searchTxt.Equals("") && (cells[(int)DATATYPE.NAME].Value.ToString().IndexOf(searchTxt, StringComparison.OrdinalIgnoreCase) >= 0))
